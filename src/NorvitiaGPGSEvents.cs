@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/* PRAGMAS*/
+
+#pragma warning disable 618, 649
+#pragma warning restore    168
+#pragma warning disable 414
+
+
+public class NorvitiaGPGSEvents : MonoBehaviour {
+}
