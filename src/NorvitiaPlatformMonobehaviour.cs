@@ -1,0 +1,2 @@
+public class NorvitiaPlatformMonobehaviour : NorvitiaMonoBehaviour {
+}
