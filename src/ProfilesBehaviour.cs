@@ -180,12 +180,18 @@ public class ProfilesBehaviour : MonoBehaviour
 
     public void UpdatePlayerList()
     {
+        for (int i = 0; i < NUM_PROFILES; i++)
+        {
+            ListLabelPlayers[i].text = PlayerPrefs.GetString("Name" + i, "");
+            ListRadioPlayers[i].gameObject.SetActive(DoesPlayerExist(i));
+        }
+        RadioButtonGroup.SelectedIndex = Globals.TheSavegame.CurrentPlayer;
     }
     
     public bool DoesPlayerExist(int num)
     {
 
-        bool b = false;
+        bool b = PlayerPrefs.HasKey("Name" + num);
     
         return b;
         
@@ -193,23 +199,59 @@ public class ProfilesBehaviour : MonoBehaviour
     
     public void CreateEmptyPlayer(int num)
     {
+        PlayerPrefs.SetString("Name" + num, "Player " + (num + 1));
     }
 
     public int  GetNewPlayerID()
     {
+        for (int i = 0; i < NUM_PROFILES; i++)
+        {
+            if (!DoesPlayerExist(i)) return i;
+        }
         return -1;
     }
 
     public void MessageBoxDeleteReply(MessageBoxBehaviour.MSGBOX_RESULT result)
     {
+        if (result != MessageBoxBehaviour.MSGBOX_RESULT.YES) return;
+
+        int selected = RadioButtonGroup.SelectedIndex;
+        // nextPlayerID is -1 when all slots are full.
+        int last = (nextPlayerID == -1 ? NUM_PROFILES : nextPlayerID) - 1;
+
+        // Later players move down, so that players fill the first slots.
+        for (int i = selected; i < last; i++)
+        {
+            PlayerPrefs.SetString("Name" + i, PlayerPrefs.GetString("Name" + (i + 1), ""));
+            PlayerPrefs.SetString("Savegame" + i, PlayerPrefs.GetString("Savegame" + (i + 1), ""));
+        }
+        PlayerPrefs.DeleteKey("Name" + last);
+        PlayerPrefs.DeleteKey("Savegame" + last);
+
+        if (Globals.TheSavegame.CurrentPlayer > selected || Globals.TheSavegame.CurrentPlayer == last)
+        {
+            Globals.TheSavegame.CurrentPlayer--;
+        }
+        UpdatePlayerList();
     }
 
     public void MessageBoxNewReply(MessageBoxBehaviour.MSGBOX_RESULT result)
     {
+        if (result != MessageBoxBehaviour.MSGBOX_RESULT.OK) return;
+
+        PlayerPrefs.SetString("Name" + nextPlayerID, SceneMain.Instance.TheMessageBoxBehaviour.TextInput.Text);
+        UpdatePlayerList();
+        RadioButtonGroup.SelectedIndex = nextPlayerID;
     }
     
     public void MessageBoxRenameReply(MessageBoxBehaviour.MSGBOX_RESULT result)
     {
+        if (result != MessageBoxBehaviour.MSGBOX_RESULT.OK) return;
+
+        int selected = RadioButtonGroup.SelectedIndex;
+        PlayerPrefs.SetString("Name" + selected, SceneMain.Instance.TheMessageBoxBehaviour.TextInput.Text);
+        UpdatePlayerList();
+        RadioButtonGroup.SelectedIndex = selected;
     }
     
 }
