@@ -41,8 +41,9 @@ public class ProfilesBehaviour : MonoBehaviour
 
     void Hide()
     {
-        // Reverses Show by deactivating the panel and moving it fully out of view; the black
-        // backdrop is left as it is.
+        // Reverses Show by deactivating the panel, moving it fully out of view and fading out
+        // the black backdrop.
+        FadeOutBlack();
         SceneMain.Instance.TransformPanelProfiles.gameObject.SetActive(false);
         SceneMain.Instance.TransformPanelProfiles.SetWithCurrentZ(SceneMain.POSITION_COMPLETELY_HIDDEN);
         IsActive= false;

@@ -49,7 +49,7 @@ public class GameTests {
 		Assert.Equal("Player 1,,,,,", Names());
 		Assert.False(profiles.ListRadioPlayers[1].gameObject.activeSelf);
 		Assert.Equal(0.5F, profiles.SpriteBlackBackground.color.a);
-		profiles.FadeOutBlack();
+		profiles.ButtonOK();
 		Assert.False(profiles.SpriteBlackBackground.gameObject.activeSelf);
 	}
 
