@@ -192,9 +192,7 @@ public class ProfilesBehaviour : MonoBehaviour
     public bool DoesPlayerExist(int num)
     {
 
-        bool b = PlayerPrefs.HasKey("Name" + num);
-    
-        return b;
+        return PlayerPrefs.HasKey("Name" + num);
         
     }
     
